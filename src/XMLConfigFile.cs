@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+
+namespace MangosSpy
+{
+    class XMLConfigFile
+    {
+        public XMLConfigFile()
+        {
+        }
+    }
+}
