@@ -3,7 +3,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using WindowsFormsApplication1;
 using Xunit;
 
 namespace MangosSpy.Tests
