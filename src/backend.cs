@@ -43,6 +43,7 @@ namespace WindowsFormsApplication1
             }
             catch {
                 System.Windows.Forms.MessageBox.Show("Cant Find configuration File");
+                return rValue;
             }
 
             XmlNode nodeHost = doc.SelectSingleNode(".//DBHost");
@@ -101,6 +102,10 @@ namespace WindowsFormsApplication1
                 {
                     System.Windows.Forms.MessageBox.Show("Cannot Execute MySQL Command");
                     return charInfo;
+                }
+                finally
+                {
+                    link.Close();
                 }
 
                 return charInfo;
