@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -26,12 +27,12 @@ namespace MangosSpy.Tests
             Execute("DELETE FROM characters WHERE name IN ('TstOrc', 'TstLost', 'TstHuman', 'TstElf', 'TstGnome')");
         }
 
-        static void Execute(string sql)
+        static object Execute(string sql)
         {
             using (MySqlConnection link = new MySqlConnection(Connection))
             {
                 link.Open();
-                new MySqlCommand(sql, link).ExecuteNonQuery();
+                return new MySqlCommand(sql, link).ExecuteScalar();
             }
         }
 
@@ -53,15 +54,42 @@ namespace MangosSpy.Tests
         }
 
         [Fact]
+        public void StartsWithAnEmptyListWithoutTheConfigFile()
+        {
+            File.Move("DBConfig.xml", "DBConfig.xml.bak");
+            try
+            {
+                // Closes the message boxes that the form shows while it is made.
+                using (Timer closer = new Timer { Interval = 200 })
+                {
+                    closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>()
+                        .Where(open => !(open is WindowsFormsApplication1.MangosSpy)).ToList().ForEach(open => open.Close());
+                    closer.Start();
+                    using (Form form = new WindowsFormsApplication1.MangosSpy())
+                    {
+                        Assert.Empty(Listed(form));
+                    }
+                }
+            }
+            finally
+            {
+                File.Move("DBConfig.xml.bak", "DBConfig.xml");
+            }
+        }
+
+        [Fact]
         public void OfflineBoxSwapsOfflineAndOnlineCharacters()
         {
+            const string Connections = "SELECT COUNT(*) FROM information_schema.PROCESSLIST WHERE USER = 'mangos'";
             using (Form form = new WindowsFormsApplication1.MangosSpy())
             {
+                object before = Execute(Connections);
                 CheckBox box = (CheckBox)form.Controls["OfflineBOX"];
                 box.Checked = true;
                 Assert.Equal(Offline, Listed(form));
                 box.Checked = false;
                 Assert.Equal(Online, Listed(form));
+                Assert.Equal(before, Execute(Connections));
             }
         }
 
