@@ -23,8 +23,7 @@ namespace WindowsFormsApplication1
 
         private void RunBackendWork()
         {
-            backend.ConfigStruct config = new backend.ConfigStruct();
-            config = backend.ReadConfig();
+            backend.ConfigStruct config = backend.ReadConfig();
             int onlineflag = 1;
             if (OfflineBOX.Checked) { onlineflag = 0; }
             else { onlineflag = 1; }
